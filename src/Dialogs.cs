@@ -52,6 +52,31 @@ namespace WelraVan
 	}
 
 	/// <summary>
+	/// Event interface a caller subscribes through. The runtime makes the provider named in the
+	/// attribute on the component object, and the provider advises one sink helper per handler.
+	/// </summary>
+	[ComEventInterface(typeof(__xnDialogs), typeof(__xnDialogs_EventProvider))]
+	[TypeLibType(TypeLibTypeFlags.FHidden)]
+	[ComVisible(false)]
+	public interface __xnDialogs_Event
+	{
+		void add_WMCommand(__xnDialogs_WMCommandEventHandler TheDelegate);
+		void remove_WMCommand(__xnDialogs_WMCommandEventHandler TheDelegate);
+		void add_InitDialog(__xnDialogs_InitDialogEventHandler TheDelegate);
+		void remove_InitDialog(__xnDialogs_InitDialogEventHandler TheDelegate);
+		void add_FileChange(__xnDialogs_FileChangeEventHandler TheDelegate);
+		void remove_FileChange(__xnDialogs_FileChangeEventHandler TheDelegate);
+		void add_FolderChange(__xnDialogs_FolderChangeEventHandler TheDelegate);
+		void remove_FolderChange(__xnDialogs_FolderChangeEventHandler TheDelegate);
+		void add_DialogOK(__xnDialogs_DialogOKEventHandler TheDelegate);
+		void remove_DialogOK(__xnDialogs_DialogOKEventHandler TheDelegate);
+		void add_TypeChange(__xnDialogs_TypeChangeEventHandler TheDelegate);
+		void remove_TypeChange(__xnDialogs_TypeChangeEventHandler TheDelegate);
+		void add_DialogClose(__xnDialogs_DialogCloseEventHandler TheDelegate);
+		void remove_DialogClose(__xnDialogs_DialogCloseEventHandler TheDelegate);
+	}
+
+	/// <summary>
 	/// Delegates are hidden from COM because only the sink helper is exposed to the component.
 	/// </summary>
 	[ComVisible(false)]

@@ -19,6 +19,18 @@ namespace WelraVan
 		void OnTimer();
 	}
 
+	/// <summary>
+	/// Event interface for OnTimer; the runtime makes the provider named in the attribute.
+	/// </summary>
+	[ComEventInterface(typeof(__xnTimer), typeof(__xnTimer_EventProvider))]
+	[TypeLibType(TypeLibTypeFlags.FHidden)]
+	[ComVisible(false)]
+	public interface __xnTimer_Event
+	{
+		void add_OnTimer(__xnTimer_OnTimerEventHandler TheDelegate);
+		void remove_OnTimer(__xnTimer_OnTimerEventHandler TheDelegate);
+	}
+
 	[ComVisible(false)]
 	public delegate void __xnTimer_OnTimerEventHandler();
 

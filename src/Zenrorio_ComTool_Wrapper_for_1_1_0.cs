@@ -67,4 +67,12 @@ namespace WelraVan
 		edfHexAsciiAddr,
 		edfHexRaw
 	}
+	/// <summary>
+	/// The values follow the Win32 GetSystemMetrics codes.
+	/// </summary>
+	public enum xn_eSystemMetrics
+	{
+		SM_CXSCREEN = 0,
+		SM_CYSCREEN = 1
+	}
 }
