@@ -5,7 +5,7 @@ namespace WelraVan.Example
 {
 	/// <summary>
 	/// Does a caller's part: subscribes handlers to the dialogs and timer events, has the stand-ins
-	/// make their callbacks, and removes the handlers.
+	/// make their callbacks, removes the handlers and disposes a provider that still has some.
 	/// </summary>
 	internal static class Program
 	{
@@ -67,6 +67,12 @@ namespace WelraVan.Example
 			timerEvents.remove_OnTimer(onTimer);
 			timer.RaiseOnTimer();
 			Console.WriteLine("handler removed; the timer stand-in holds {0} sinks", timer.SinkCount);
+
+			timerEvents.add_OnTimer(onTimer);
+			timerEvents.add_OnTimer(onTimer);
+			Console.WriteLine("before Dispose, the timer stand-in holds {0} sinks", timer.SinkCount);
+			((IDisposable)timerEvents).Dispose();
+			Console.WriteLine("after Dispose, the timer stand-in holds {0} sinks", timer.SinkCount);
 		}
 	}
 }

@@ -497,4 +497,36 @@ namespace WelraVan
 			GC.SuppressFinalize(this);
 		}
 	}
+
+	internal sealed partial class __xnDialogs_EventProvider
+	{
+		/// <summary>
+		/// This unadvises every helper still in the list and releases the connection point. Dispose
+		/// calls it too. A finalizer must not throw, so an exception here is dropped.
+		/// </summary>
+		~__xnDialogs_EventProvider()
+		{
+			Monitor.Enter(this);
+			try
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (__xnDialogs_SinkHelper sinkHelper in m_aEventSinkHelpers)
+					{
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+					}
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
+			catch (Exception)
+			{
+			}
+			finally
+			{
+				Monitor.Exit(this);
+			}
+		}
+	}
 }

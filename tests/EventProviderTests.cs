@@ -149,5 +149,34 @@ namespace WelraVan.Tests
 			__xnTimer_Event events = ComEventRouting.Cast<__xnTimer_Event>(new DialogsStandIn());
 			Assert.Throws<NullReferenceException>(() => events.add_OnTimer(() => { }));
 		}
+
+		[Fact]
+		public void DisposeOfTheDialogsProviderUnadvisesEveryHandler()
+		{
+			DialogsStandIn dialogs = new DialogsStandIn();
+			__xnDialogs_Event events = ComEventRouting.Cast<__xnDialogs_Event>(dialogs);
+			int calls = 0;
+			events.add_InitDialog(hDlg => calls++);
+			events.add_DialogClose(() => calls++);
+			((IDisposable)events).Dispose();
+			dialogs.RaiseInitDialog(1);
+			dialogs.RaiseDialogClose();
+			Assert.Equal(0, dialogs.SinkCount);
+			Assert.Equal(0, calls);
+		}
+
+		[Fact]
+		public void DisposeOfTheTimerProviderUnadvisesEveryHandler()
+		{
+			TimerStandIn timer = new TimerStandIn();
+			__xnTimer_Event events = ComEventRouting.Cast<__xnTimer_Event>(timer);
+			int ticks = 0;
+			events.add_OnTimer(() => ticks++);
+			events.add_OnTimer(() => ticks++);
+			((IDisposable)events).Dispose();
+			timer.RaiseOnTimer();
+			Assert.Equal(0, timer.SinkCount);
+			Assert.Equal(0, ticks);
+		}
 	}
 }
