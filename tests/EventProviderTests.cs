@@ -109,7 +109,6 @@ namespace WelraVan.Tests
 			__xnDialogs_Event events = ComEventRouting.Cast<__xnDialogs_Event>(dialogs);
 			int closes = 0;
 			events.add_DialogClose(() => closes++);
-			events.remove_InitDialog(hDlg => closes += 100);
 			int wParam = 1, lParam = 2;
 			bool bCancel = false;
 			dialogs.RaiseWMCommand(3, ref wParam, ref lParam);
@@ -123,6 +122,7 @@ namespace WelraVan.Tests
 			Assert.Equal(1, dialogs.SinkCount);
 			Assert.Equal(1, wParam);
 			Assert.False(bCancel);
+			((IDisposable)events).Dispose();
 		}
 
 		[Fact]
@@ -141,6 +141,7 @@ namespace WelraVan.Tests
 			dialogs.RaiseInitDialog(1);
 			Assert.Equal(1, inits);
 			Assert.Equal(1, dialogs.SinkCount);
+			((IDisposable)events).Dispose();
 		}
 
 		[Fact]
