@@ -5,7 +5,8 @@ namespace WelraVan.Example
 {
 	/// <summary>
 	/// Does a caller's part: subscribes handlers to the dialogs and timer events, has the stand-ins
-	/// make their callbacks, removes the handlers and disposes a provider that still has some.
+	/// make their callbacks, removes the handlers and disposes a provider that still has some;
+	/// then hashes each text on its command line and asks a GUI helper for the screen's size and DPI.
 	/// </summary>
 	internal static class Program
 	{
@@ -73,6 +74,18 @@ namespace WelraVan.Example
 			Console.WriteLine("before Dispose, the timer stand-in holds {0} sinks", timer.SinkCount);
 			((IDisposable)timerEvents).Dispose();
 			Console.WriteLine("after Dispose, the timer stand-in holds {0} sinks", timer.SinkCount);
+
+			_xnMD5 md5 = new MD5StandIn();
+			foreach (string text in args)
+			{
+				string sValue = text;
+				Console.WriteLine("MD5 of \"{0}\": {1}", text, md5.xnMD5(ref sValue));
+			}
+
+			_xnGuiXP gui = new GuiXPStandIn(1280, 1024, 120);
+			Console.WriteLine("{0}: screen {1} x {2}, aspect ratio {3}, fonts DPI {4}", gui.xnWhoCreatedMe(),
+				gui.xnGetSystemMetrics(xn_eSystemMetrics.SM_CXSCREEN), gui.xnGetSystemMetrics(xn_eSystemMetrics.SM_CYSCREEN),
+				gui.xnGetAspectRatio(), gui.xnGetFontsDPI());
 		}
 	}
 }
