@@ -18,7 +18,7 @@ namespace WelraVan.Stubs
 
 		protected ConnectionPointContainerStandIn(Type eventInterface)
 		{
-			this.m_ConnectionPoint = new ConnectionPointStandIn(eventInterface.GUID, this);
+			this.m_ConnectionPoint = new ConnectionPointStandIn(eventInterface.GUID);
 		}
 
 		/// <summary>
@@ -80,13 +80,11 @@ namespace WelraVan.Stubs
 	{
 		internal readonly Guid m_Iid;
 		internal readonly SortedDictionary<int, object> m_Sinks;
-		private readonly IConnectionPointContainer m_Container;
 		private int m_LastCookie;
 
-		internal ConnectionPointStandIn(Guid iid, IConnectionPointContainer container)
+		internal ConnectionPointStandIn(Guid iid)
 		{
 			this.m_Iid = iid;
-			this.m_Container = container;
 			this.m_Sinks = new SortedDictionary<int, object>();
 			this.m_LastCookie = 0;
 		}
@@ -104,12 +102,12 @@ namespace WelraVan.Stubs
 
 		public void GetConnectionInterface(out Guid pIID)
 		{
-			pIID = this.m_Iid;
+			throw new NotImplementedException();
 		}
 
 		public void GetConnectionPointContainer(out IConnectionPointContainer ppCPC)
 		{
-			ppCPC = this.m_Container;
+			throw new NotImplementedException();
 		}
 
 		public void EnumConnections(out IEnumConnections ppEnum)
