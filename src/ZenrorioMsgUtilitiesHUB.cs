@@ -8,7 +8,7 @@ namespace WelraVan
     /// Imported COM interface. The Guid and DispIds must match the registered component exactly, or
     /// binding or late-bound calls fail at run time.
     /// </summary>
-    [ComImport, Guid("A03FA60B-1A11-4CA0-AF8A-BF811BFDF7B1"), TypeLibType((short)4304)]
+    [ComImport, Guid("A03FA60B-1A11-4CA0-AF8A-BF811BFDF7B1"), TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface _xnGuiXP
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809344)]
@@ -54,7 +54,7 @@ namespace WelraVan
     /// Imported COM interface. Callers reach the object through IDispatch, so each DispId must
     /// match the component's type library.
     /// </summary>
-    [ComImport, Guid("AD7AEF7A-F0DE-4793-8AA6-4D97437BD22D"), TypeLibType((short)4304)]
+    [ComImport, Guid("AD7AEF7A-F0DE-4793-8AA6-4D97437BD22D"), TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface _xnMD5
     {
         /// <summary>
