@@ -18,23 +18,16 @@ namespace WelraVan
 		private IConnectionPoint m_ConnectionPoint;
 
 		/// <summary>
-		/// This runs under the provider's lock. riid, built from the byte table, selects the
+		/// This runs under the provider's lock. riid, the IID of __xnDialogs, selects the
 		/// connection point for this event interface. After it runs, m_ConnectionPoint and
 		/// m_aEventSinkHelpers are non-null together.
 		/// </summary>
 		private void Init()
 		{
-			IConnectionPoint connectionPoint = null;
-			byte[] guidBytes = new byte[16]
-			{
-				93, 160, 86, 14, 166, 88, 229, 66, 178, 239,
-				120, 180, 135, 6, 82, 208
-			};
-			Guid riid = new Guid(guidBytes);
+			Guid riid = typeof(__xnDialogs).GUID;
 			// If the container has no matching point, the out value is left null and the Advise
 			// that follows will fail.
-			m_ConnectionPointContainer.FindConnectionPoint(ref riid, out connectionPoint);
-			m_ConnectionPoint = connectionPoint;
+			m_ConnectionPointContainer.FindConnectionPoint(ref riid, out m_ConnectionPoint);
 			m_aEventSinkHelpers = new ArrayList();
 		}
 

@@ -18,20 +18,13 @@ namespace WelraVan
 		private IConnectionPoint m_ConnectionPoint;
 
 		/// <summary>
-		/// This runs under the lock. riid from the byte table selects the timer connection point,
+		/// This runs under the lock. riid, the IID of __xnTimer, selects the timer connection point,
 		/// and both fields are set together.
 		/// </summary>
 		private void Init()
 		{
-			IConnectionPoint connectionPoint = null;
-			byte[] guidBytes = new byte[16]
-			{
-				107, 231, 218, 169, 167, 167, 92, 72, 133, 248,
-				44, 61, 253, 13, 255, 184
-			};
-			Guid riid = new Guid(guidBytes);
-			m_ConnectionPointContainer.FindConnectionPoint(ref riid, out connectionPoint);
-			m_ConnectionPoint = connectionPoint;
+			Guid riid = typeof(__xnTimer).GUID;
+			m_ConnectionPointContainer.FindConnectionPoint(ref riid, out m_ConnectionPoint);
 			m_aEventSinkHelpers = new ArrayList();
 		}
 
