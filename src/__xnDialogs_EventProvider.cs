@@ -48,11 +48,9 @@ namespace WelraVan
 					Init();
 				}
 				__xnDialogs_SinkHelper sinkHelper = new __xnDialogs_SinkHelper();
-				int pdwCookie = 0;
 				// Advise comes before the helper is stored in the list. If it throws, the list is
 				// left unchanged and the lock is still released in finally.
-				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
-				sinkHelper.m_dwCookie = pdwCookie;
+				m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
 				// The delegate is set after Advise, so a callback arriving in between finds a null
 				// delegate and is ignored.
 				sinkHelper.m_WMCommandDelegate = TheDelegate;
@@ -125,9 +123,7 @@ namespace WelraVan
 					Init();
 				}
 				__xnDialogs_SinkHelper sinkHelper = new __xnDialogs_SinkHelper();
-				int pdwCookie = 0;
-				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
-				sinkHelper.m_dwCookie = pdwCookie;
+				m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
 				sinkHelper.m_InitDialogDelegate = TheDelegate;
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
@@ -185,9 +181,7 @@ namespace WelraVan
 					Init();
 				}
 				__xnDialogs_SinkHelper sinkHelper = new __xnDialogs_SinkHelper();
-				int pdwCookie = 0;
-				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
-				sinkHelper.m_dwCookie = pdwCookie;
+				m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
 				sinkHelper.m_FileChangeDelegate = TheDelegate;
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
@@ -245,9 +239,7 @@ namespace WelraVan
 					Init();
 				}
 				__xnDialogs_SinkHelper sinkHelper = new __xnDialogs_SinkHelper();
-				int pdwCookie = 0;
-				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
-				sinkHelper.m_dwCookie = pdwCookie;
+				m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
 				sinkHelper.m_FolderChangeDelegate = TheDelegate;
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
@@ -305,9 +297,7 @@ namespace WelraVan
 					Init();
 				}
 				__xnDialogs_SinkHelper sinkHelper = new __xnDialogs_SinkHelper();
-				int pdwCookie = 0;
-				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
-				sinkHelper.m_dwCookie = pdwCookie;
+				m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
 				sinkHelper.m_DialogOKDelegate = TheDelegate;
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
@@ -365,9 +355,7 @@ namespace WelraVan
 					Init();
 				}
 				__xnDialogs_SinkHelper sinkHelper = new __xnDialogs_SinkHelper();
-				int pdwCookie = 0;
-				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
-				sinkHelper.m_dwCookie = pdwCookie;
+				m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
 				sinkHelper.m_TypeChangeDelegate = TheDelegate;
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
@@ -425,9 +413,7 @@ namespace WelraVan
 					Init();
 				}
 				__xnDialogs_SinkHelper sinkHelper = new __xnDialogs_SinkHelper();
-				int pdwCookie = 0;
-				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
-				sinkHelper.m_dwCookie = pdwCookie;
+				m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
 				sinkHelper.m_DialogCloseDelegate = TheDelegate;
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}

@@ -42,11 +42,9 @@ namespace WelraVan
 					Init();
 				}
 				__xnTimer_SinkHelper sinkHelper = new __xnTimer_SinkHelper();
-				int pdwCookie = 0;
 				// Advise comes before Add, so a failed Advise leaves the list unchanged, and
 				// finally still releases the lock.
-				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
-				sinkHelper.m_dwCookie = pdwCookie;
+				m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
 				sinkHelper.m_OnTimerDelegate = TheDelegate;
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
