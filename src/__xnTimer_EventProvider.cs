@@ -18,8 +18,8 @@ namespace WelraVan
 		private IConnectionPoint m_ConnectionPoint;
 
 		/// <summary>
-		/// This runs under the lock. riid, the IID of __xnTimer, selects the timer connection point,
-		/// and both fields are set together.
+		/// This runs under the lock. riid, the IID of __xnTimer, selects the timer connection
+		/// point, and both fields are set together.
 		/// </summary>
 		private void Init()
 		{
